@@ -36,9 +36,12 @@ namespace ZdarzeniaTrasowane
 
            
             // Click bubbles from the innermost button outwards, so marking it handled keeps the
-            // outer buttons' Click handlers from running.
+            // outer buttons' Click handlers from running; where the route stops, the count goes
+            // back to 0 for the next press.
             if (licznik == 2 && checkBox.IsChecked.Value)
                 e.Handled = true;
+            if (e.Handled || sender == button)
+                licznik = 0;
             
             
         }
@@ -47,6 +50,8 @@ namespace ZdarzeniaTrasowane
         {
             (sender as Button).Background = Brushes.Pink;
 
+            if (sender == button)
+                licznik = 0;
             licznik++;
 
             string txt = "PMD: licznik: " + licznik + ", nadawca: " + getName(sender) + ", źródło: " + getName(e.Source) + ", oryginalne źródło: " + getName(e.OriginalSource);
@@ -54,9 +59,9 @@ namespace ZdarzeniaTrasowane
             listBox.Items.Add(txt);
 
 
-            // PreviewMouseDown tunnels from the outermost button inwards, so the outer button sees
-            // count 1; marking it handled stops the tunnel there, and the count is reset to 0 for
-            // the next press.
+            // PreviewMouseDown tunnels from the outermost button inwards, so each press starts the
+            // count there and the outer button sees count 1; marking it handled stops the tunnel
+            // there, and the count is reset to 0 for the next press.
             if (checkBox.IsChecked.Value && licznik == 1)
             {
                 e.Handled = true;
