@@ -17,11 +17,11 @@ namespace ZdarzeniaTrasowane
             InitializeComponent();
         }
 
-        static string getName(object sth)
+        static string getName(object element)
         {
             // Non-Control elements, such as the text inside the innermost button, are logged as
             // "---".
-            return (sth is Control) ? (string.IsNullOrEmpty((sth as Control).Name) ? "---" : (sth as Control).Name) : "---";
+            return (element is Control) ? (string.IsNullOrEmpty((element as Control).Name) ? "---" : (element as Control).Name) : "---";
         }
 
         private void button_Click(object sender, RoutedEventArgs e)
