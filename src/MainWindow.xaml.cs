@@ -21,7 +21,7 @@ namespace ZdarzeniaTrasowane
         {
             // Non-Control elements, such as the text inside the innermost button, are logged as
             // "---".
-            return (element is Control) ? (string.IsNullOrEmpty((element as Control).Name) ? "---" : (element as Control).Name) : "---";
+            return (element is Control control) ? (string.IsNullOrEmpty(control.Name) ? "---" : control.Name) : "---";
         }
 
         private void button_Click(object sender, RoutedEventArgs e)
